@@ -55,7 +55,7 @@ namespace ASCOM.SeeingMonitor.ObservingConditions
             // checkBoxTrace
             //
             this.checkBoxTrace.AutoSize = true;
-            this.checkBoxTrace.Location = new System.Drawing.Point(18, 165);
+            this.checkBoxTrace.Location = new System.Drawing.Point(18, 142);
             this.checkBoxTrace.Name = "checkBoxTrace";
             this.checkBoxTrace.Size = new System.Drawing.Size(141, 17);
             this.checkBoxTrace.TabIndex = 3;
@@ -113,7 +113,7 @@ namespace ASCOM.SeeingMonitor.ObservingConditions
             this.labelFormatInfo.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
             this.labelFormatInfo.Location = new System.Drawing.Point(18, 75);
             this.labelFormatInfo.Name = "labelFormatInfo";
-            this.labelFormatInfo.Size = new System.Drawing.Size(460, 80);
+            this.labelFormatInfo.Size = new System.Drawing.Size(460, 65);
             this.labelFormatInfo.TabIndex = 4;
             this.labelFormatInfo.Text = "You can specify a FILE PATH or a DIRECTORY PATH:\r\n  • File: C:\\SeeingMonitor\\SeeingLog_072126.txt\r\n  • Directory: C:\\SeeingMonitor\\  (uses latest SeeingLog_*.txt)\r\n\r\nThe driver finds the most recently modified matching file in the directory.";
             //
