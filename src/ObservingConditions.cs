@@ -353,9 +353,9 @@ namespace ASCOM.SeeingMonitor.ObservingConditions
 
 
         /// <summary>
-        /// Returns 0.0 so clients read the value as instantaneous; setting any period throws.
+        /// Returns 0.0 so clients read the value as instantaneous; setting 0.0 is accepted, any other period throws.
         /// </summary>
-        public double AveragePeriod { get { tl.LogMessage("AveragePeriod", "Get - 0.0"); return 0.0; } set { tl.LogMessage("AveragePeriod", "Set " + value.ToString() + " - not implemented"); throw new ASCOM.NotImplementedException("AveragePeriod (set)"); } }
+        public double AveragePeriod { get { tl.LogMessage("AveragePeriod", "Get - 0.0"); return 0.0; } set { tl.LogMessage("AveragePeriod", "Set " + value.ToString() + (value == 0.0 ? "" : " - not implemented")); if (value != 0.0) throw new ASCOM.NotImplementedException("AveragePeriod (set)"); } }
 
         public double CloudCover { get { tl.LogMessage("CloudCover", "Get - Not implemented"); throw new ASCOM.NotImplementedException("CloudCover (get)"); } }
 

@@ -134,6 +134,7 @@ namespace ASCOM.SeeingMonitor.Tests
             Assert.Empty(driver.SupportedActions);
             Assert.Equal(0.0, driver.AveragePeriod);
             Assert.Throws<ASCOM.NotImplementedException>(() => driver.CloudCover);
+            driver.AveragePeriod = 0.0;
             Assert.Throws<ASCOM.NotImplementedException>(() => driver.AveragePeriod = 60);
             Assert.Throws<ASCOM.NotImplementedException>(() => driver.CommandString("X", true));
             driver.Dispose();
