@@ -28,8 +28,7 @@ namespace ASCOM.SeeingMonitor.ObservingConditions
 
         private void buttonBrowseSeeing_Click(object sender, EventArgs e)
         {
-            OpenFileDialog openFileDialog = new OpenFileDialog();
-            try
+            using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
                 openFileDialog.Filter = "Text files (*.txt)|*.txt|Log files (*.log)|*.log|All files (*.*)|*.*";
                 openFileDialog.Title = "Select Seeing Data File";
@@ -48,10 +47,6 @@ namespace ASCOM.SeeingMonitor.ObservingConditions
                     // box.
                     textBoxSeeingFilePath.Text = openFileDialog.FileName;
                 }
-            }
-            finally
-            {
-                openFileDialog?.Dispose();
             }
         }
 
